@@ -37,6 +37,6 @@ public class MovimientoPlayer : MonoBehaviour
     public void Reset() 
     {
         rbPlayer.velocity = Vector2.zero;
-        transform.position = (Vector3)startPos;
+        transform.position = startPos;
     }
 }
